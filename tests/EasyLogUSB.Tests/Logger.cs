@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace EasyLogUSB.Tests
+{
+    /// <summary>
+    /// A copy of the sample logger behind the stand-in driver, and the started main window.
+    /// </summary>
+    class Logger : IDisposable
+    {
+        public string Path;
+        public outerwin Window;
+
+        public Logger(bool connected = true)
+        {
+            Path = System.IO.Path.GetTempFileName();
+            File.Copy(Sample, Path, true);
+            Environment.SetEnvironmentVariable("EASYLOG_LOGGER", connected ? Path : Path + ".none");
+            Window = new outerwin();
+            Window.Show();
+            Application.DoEvents();
+        }
+
+        public static string Sample
+        {
+            get { return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logger.bin"); }
+        }
+
+        public byte[] Memory
+        {
+            get { return File.ReadAllBytes(Path); }
+        }
+
+        public T Page<T>() where T : Form
+        {
+            foreach (Control c in Window.Controls)
+            {
+                if (c is T && c.Visible) return (T)c;
+            }
+            return null;
+        }
+
+        public void Dispose()
+        {
+            Window.Dispose();
+            File.Delete(Path);
+        }
+    }
+}
