@@ -35,6 +35,7 @@ namespace EasyLogUSB
             this.BackgroundImage = Properties.Resources.background;
             this.BackgroundImageLayout = ImageLayout.Stretch;
             m_parent = frm1;
+            addTemporaryButtons();
         }
 
 
