@@ -198,8 +198,8 @@ namespace EasyLogUSB
             // 0.5.
             tpoint = Math.Round(tpoint * 1.8 / 0.5) * 0.5;
 
-            // Clamps to the limits set in the constructor; with settingsDeg 0 these are the
-            // Celsius ones (±10), even though the result is in Fahrenheit.
+            // Clamps to the limits set in the constructor, so the caller builds it with the unit
+            // of the result.
             if (tpoint > maxAdjust) newAdjust = (float)maxAdjust;
             else if (tpoint < minAdjust) newAdjust = (float)minAdjust;
             else

@@ -480,7 +480,7 @@ namespace EasyLogUSB
             point2adjustpulldown1.Controls.Clear();
 
             // tempunit1_h checked means °C. The lists are rebuilt for the new scale before
-            // reConvertWithinBounds, which needs the new limits and rows.
+            // reConvertWithinBounds, which needs the new rows.
             if (tempunit1_h.Checked) // metric
             {
                 defin1 = "25.0";
@@ -1048,7 +1048,7 @@ namespace EasyLogUSB
 
         private void type_KeyDown(object sender, KeyEventArgs e)
         {
-            if (tcpulldown1.Visible == false)
+            if (tcpulldown1.Visible == false && typeList != null)
             {
 
                 int selection = 0;
@@ -1670,7 +1670,9 @@ namespace EasyLogUSB
                 Int16 userUnits = 1;
                 if (tempunit1_h.Checked == true)
                     userUnits = 0;
-                ctc = new CalibrateTc(userUnits);
+                // The adjustment is only converted out of the page's scale, so it is clamped in
+                // the other one, the scale of the result.
+                ctc = new CalibrateTc((Int16)(1 - userUnits));
                 double increment = 0.5;
                 if (globalClass.loggertype == 27)
                 {
@@ -1716,7 +1718,9 @@ namespace EasyLogUSB
                 if (tempunit1_h.Checked == true) 
                     userUnits = 0;
 
-                ctc = new CalibrateTc(userUnits);
+                // The adjustment is only converted out of the page's scale, so it is clamped in
+                // the other one, the scale of the result.
+                ctc = new CalibrateTc((Int16)(1 - userUnits));
                 double increment = 0.5;
                 if (globalClass.loggertype == 27)
                 {
@@ -1818,8 +1822,8 @@ namespace EasyLogUSB
                 double todouble = 0;
                 if (userUnits == 0)//change to metric
                 {
-                    if (!ba) defread1val1_h.Text = convertCtoF(loggerFunctions.GetUserCalibInput(1));
-                    if (!bb) defread2val1_h.Text = convertCtoF(loggerFunctions.GetUserCalibInput(2));
+                    if (!ba) defread1val1_h.Text = convertFtoC(loggerFunctions.GetUserCalibInput(1));
+                    if (!bb) defread2val1_h.Text = convertFtoC(loggerFunctions.GetUserCalibInput(2));
 
                     todouble = loggerFunctions.StringToDouble(loggerFunctions.GetUserCalibAdjustment(1));
                     if (todouble > maxAdjust)
@@ -1839,8 +1843,8 @@ namespace EasyLogUSB
                 }
                 else//convert to imperial
                 {
-                    if (!ba) defread1val1_h.Text = convertFtoC(loggerFunctions.GetUserCalibInput(1));
-                    if (!bb) defread2val1_h.Text = convertFtoC(loggerFunctions.GetUserCalibInput(2));
+                    if (!ba) defread1val1_h.Text = convertCtoF(loggerFunctions.GetUserCalibInput(1));
+                    if (!bb) defread2val1_h.Text = convertCtoF(loggerFunctions.GetUserCalibInput(2));
 
                     todouble = loggerFunctions.StringToDouble(loggerFunctions.GetUserCalibAdjustment(1));
                     if (todouble > maxAdjust)
@@ -1881,6 +1885,11 @@ namespace EasyLogUSB
             Int16 userUnits = 1;
             if (tempunit1_h.Checked == true) userUnits = 0;
 
+            // The readings are still in the old scale, so they are held to its limits here; the
+            // fields minRead and maxRead already hold the new scale's.
+            double minRead = userUnits == 1 ? minCel : minFahr;
+            double maxRead = userUnits == 1 ? maxCel : maxFahr;
+
             double val1 = 0;
             if (defread1val1_h.Text != string.Empty && defread1val1_h.Text != null && loggerFunctions.IsNum(defread1val1_h.Text)) 
             {
@@ -1897,7 +1906,7 @@ namespace EasyLogUSB
             }
             
             double val2 = 0;
-            if (defread1val1_h.Text != string.Empty && defread1val1_h.Text != null && loggerFunctions.IsNum(defread2val1_h.Text))
+            if (defread2val1_h.Text != string.Empty && defread2val1_h.Text != null && loggerFunctions.IsNum(defread2val1_h.Text))
             {
                 val2 = loggerFunctions.StringToDouble(defread2val1_h.Text);
                 if (val2 < minRead)
