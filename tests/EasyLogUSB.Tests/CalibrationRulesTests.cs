@@ -47,11 +47,7 @@ namespace EasyLogUSB.Tests
         [Fact]
         public void TemporarySetupIsCreatedEmptyAndLoadsBack()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            string before = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = folder;
-            try
+            using (new Folder())
             {
                 globalClass.gfxconfig.configBlock = new byte[] { 1, 2, 3 };
                 new TemporyConfig("65").LoadConfig();
@@ -67,11 +63,6 @@ namespace EasyLogUSB.Tests
                 Assert.Equal(42, globalClass.gfxconfig.configBlock[10]);
                 Assert.Equal(7, globalClass.gfxconfig.ConfigChannel2[3]);
                 Assert.False(File.Exists("tempconfig64"));
-            }
-            finally
-            {
-                Environment.CurrentDirectory = before;
-                Directory.Delete(folder, true);
             }
         }
     }

@@ -48,3 +48,27 @@ namespace EasyLogUSB.Tests
         }
     }
 }
+
+namespace EasyLogUSB.Tests
+{
+    /// <summary>
+    /// A new folder, the current one while the test runs, removed afterwards.
+    /// </summary>
+    class Folder : IDisposable
+    {
+        public string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString());
+        private string before = Environment.CurrentDirectory;
+
+        public Folder()
+        {
+            Directory.CreateDirectory(Path);
+            Environment.CurrentDirectory = Path;
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = before;
+            Directory.Delete(Path, true);
+        }
+    }
+}

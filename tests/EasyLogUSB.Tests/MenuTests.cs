@@ -40,8 +40,8 @@ namespace EasyLogUSB.Tests
         [Fact]
         public void ViewStartsTheViewerWithTheFileAndRemembersItsFolder()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
+            Folder temp = new Folder();
+            string folder = temp.Path;
             string file = Path.Combine(folder, "run 1.txt");
             File.WriteAllText(file, "Time,Temp\n");
             // Under the test host, the program's folder is the host's, so the viewer goes there.
@@ -62,7 +62,7 @@ namespace EasyLogUSB.Tests
             finally
             {
                 File.Delete(viewer);
-                Directory.Delete(folder, true);
+                temp.Dispose();
             }
             // The folder is gone, so the next View opens in the default one.
             Assert.Equal(globalClass.DefaultDirectory, loggerFunctions.GetInitialDirectory());
@@ -94,33 +94,22 @@ namespace EasyLogUSB.Tests
         [Fact]
         public void Gfx1SavesTheChangedSetupAndReadsItBack()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(folder);
-            string before = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = folder;
-            try
+            using (new Folder())
+            using (Logger l = new Logger(false))
             {
-                using (Logger l = new Logger(false))
-                {
-                    ((Button)l.Window.menu.Controls["gfx1"]).PerformClick();
-                    Assert.True(File.Exists("tempconfig64"));
-                    calibrateUserTC page = l.Page<calibrateUserTC>();
-                    page.Controls["probeName_Tb1"].Text = "Gfx probe";
-                    Dialogs.Answer("OK");
-                    ((Button)page.Controls["nextFalseButton"]).PerformClick();
-                    Assert.Equal("EasyLog USB: The set-up has been saved", Dialogs.Seen[0]);
+                ((Button)l.Window.menu.Controls["gfx1"]).PerformClick();
+                Assert.True(File.Exists("tempconfig64"));
+                calibrateUserTC page = l.Page<calibrateUserTC>();
+                page.Controls["probeName_Tb1"].Text = "Gfx probe";
+                Dialogs.Answer("OK");
+                ((Button)page.Controls["nextFalseButton"]).PerformClick();
+                Assert.Equal("EasyLog USB: The set-up has been saved", Dialogs.Seen[0]);
 
-                    globalClass.configBlock = new byte[1536];
-                    ((Button)l.Window.menu.Controls["gfx1"]).PerformClick();
+                globalClass.configBlock = new byte[1536];
+                ((Button)l.Window.menu.Controls["gfx1"]).PerformClick();
 
-                    Assert.Equal(64, globalClass.configBlock[0]);
-                    Assert.Equal("Gfx probe", l.Page<calibrateUserTC>().Controls["probeName_Tb1"].Text);
-                }
-            }
-            finally
-            {
-                Environment.CurrentDirectory = before;
-                Directory.Delete(folder, true);
+                Assert.Equal(64, globalClass.configBlock[0]);
+                Assert.Equal("Gfx probe", l.Page<calibrateUserTC>().Controls["probeName_Tb1"].Text);
             }
         }
     }
