@@ -26,12 +26,17 @@ namespace EasyLogUSB
                 globalClass.bitValues[i] = (ushort)(1 << i);
             }
 
+            // Scaled with the font, as the pages are, so that a page always fills the window.
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.Text = "EasyLog USB";
             this.BackColor = Color.Black;
             this.ClientSize = new Size(790, 576);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.ResumeLayout(false);
 
             menu = new mainmenu(this);
             showpage(menu);
