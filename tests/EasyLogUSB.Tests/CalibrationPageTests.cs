@@ -18,9 +18,7 @@ namespace EasyLogUSB.Tests
         {
             using (Logger l = new Logger())
             {
-                Dialogs.Answer("Yes");
-                l.Window.menu.Setup();
-                calibrateUserTC page = l.Page<calibrateUserTC>();
+                calibrateUserTC page = l.SetUp();
                 Control celsius = page.Controls["tempunit1_h"];
 
                 // A key in the mode box leaves the mode as it is.

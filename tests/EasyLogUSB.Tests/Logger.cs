@@ -32,6 +32,16 @@ namespace EasyLogUSB.Tests
             get { return File.ReadAllBytes(Path); }
         }
 
+        /// <summary>
+        /// Set up from the menu, answering Yes to stopping the logger; returns the calibration page.
+        /// </summary>
+        public calibrateUserTC SetUp()
+        {
+            Dialogs.Answer("Yes");
+            Window.menu.Setup();
+            return Page<calibrateUserTC>();
+        }
+
         public T Page<T>() where T : Form
         {
             foreach (Control c in Window.Controls)

@@ -38,9 +38,7 @@ namespace EasyLogUSB.Tests
         {
             using (Logger l = new Logger())
             {
-                Dialogs.Answer("Yes");
-                l.Window.menu.Setup();
-                calibrateUserTC page = l.Page<calibrateUserTC>();
+                calibrateUserTC page = l.SetUp();
                 page.Controls["point1adjustval1_h"].Text = "+1.0";
                 page.Controls["point2adjustval1_h"].Text = "+2.0";
 
@@ -76,9 +74,7 @@ namespace EasyLogUSB.Tests
         {
             using (Logger l = new Logger())
             {
-                Dialogs.Answer("Yes");
-                l.Window.menu.Setup();
-                calibrateUserTC page = l.Page<calibrateUserTC>();
+                calibrateUserTC page = l.SetUp();
                 Button cancel = (Button)page.Controls["cancelFalseButton"];
 
                 Dialogs.Answer("No");
