@@ -2019,6 +2019,8 @@ namespace EasyLogUSB
             }
             
             falseDegC1.Focus();
+            // Focus checks a radio button on Windows but not under Mono, so check it here too.
+            falseDegC1.Checked = true;
             CheckBox c = (CheckBox)this.Controls["tempunit" + globalClass.nameConfigType + "_h"];
             // With ignoreit raised, tempunit1_CheckedChanged does not swap images or call
             // reAdjustValues for this assignment.
@@ -2041,6 +2043,8 @@ namespace EasyLogUSB
             }
 
             falseDegF1.Focus();
+            // Focus checks a radio button on Windows but not under Mono, so check it here too.
+            falseDegF1.Checked = true;
             CheckBox c = (CheckBox)this.Controls["tempunit" + globalClass.nameConfigType + "_h"];
             ignoreit = true;
             c.Checked = false;

@@ -13,6 +13,12 @@ namespace EasyLogUSB.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
         }
 
+        private static void Click(Control c, string answer)
+        {
+            Dialogs.Answer(answer);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void ScaleSwitchesModeKeysAndAdjustmentsKeepTheirValues()
         {
@@ -24,6 +30,14 @@ namespace EasyLogUSB.Tests
                 // A key in the mode box leaves the mode as it is.
                 Key(page.Controls["tctext_1"], Keys.Down);
                 Assert.Equal("Dual Point", page.Controls["tctext_1"].Text);
+
+                // A click on the °F picture, answered OK, converts; one on °C answered Cancel does not.
+                Click(page.Controls["tempf1"], "OK");
+                Assert.Equal("77.0", page.Controls["defread1val1_h"].Text);
+                Assert.Equal("°F", page.Controls["point1Measure1"].Text);
+                Click(page.Controls["tempc1"], "Cancel");
+                Assert.Equal("77.0", page.Controls["defread1val1_h"].Text);
+                ((CheckBox)celsius).Checked = true;
 
                 // Point 2 is converted on its own, with point 1 empty.
                 page.Controls["defread1val1_h"].Text = "";
