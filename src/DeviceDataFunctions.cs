@@ -20,8 +20,7 @@ namespace EasyLogUSB
         /// <summary>
         /// Fills the combo box with connected devices whose product string contains "easylog",
         /// ignoring case. Returns true only when exactly one is found, and selects it. Other
-        /// devices are skipped, but their index is still passed to Insert, which can throw if a
-        /// non-matching device comes before a matching one.
+        /// devices are listed too, but never selected.
         /// </summary>
         public bool checkdevice()
         {
@@ -31,6 +30,7 @@ namespace EasyLogUSB
             System.Text.StringBuilder str = new System.Text.StringBuilder("", 256);
             string dstr = "";
             short i = 0;
+            int loggers = 0;
 
             cmbDevice.Items.Clear();
 
@@ -42,21 +42,22 @@ namespace EasyLogUSB
                 {
                     SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_GetProductString(i, str, 1);
                     dstr = str.ToString().Trim();
+                    // The combo index is later passed to SI_Open as the device number, so it
+                    // must line up with the driver's device order; every device is listed.
+                    cmbDevice.Items.Insert(i, dstr);
                     if (dstr.ToLower().IndexOf("easylog") > -1)
                     {
-                        // The combo index is later passed to SI_Open as the device number, so it
-                        // must line up with the driver's device order.
-                        cmbDevice.Items.Insert(i, dstr);
+                        loggers++;
+                        cmbDevice.SelectedIndex = i;
                     }
                 }
             }
             // check for nore than 1, or 0
-            if (cmbDevice.Items.Count == 1)
+            if (loggers == 1)
             {
-                cmbDevice.SelectedIndex = cmbDevice.Items.Count - 1;
                 return true;
             }
-            else if (cmbDevice.Items.Count > 1)
+            else if (loggers > 1)
             {
 
                 MessageBox.Show("You have multiple loggers connected to the PC, only connect one logger", "Multiple Loggers", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -300,9 +301,8 @@ namespace EasyLogUSB
             if (globalClass.loggertype >= 64 && globalClass.loggertype <= 70 && !getBigConfig)
             {
                 getBigConfig = true;
-                // The status of this second read is discarded; only the first read's result is
-                // returned.
-                getConfig();
+                // A failed second read fails the whole read, as the first one does.
+                if (!getConfig()) status = false;
             }
             else
             {

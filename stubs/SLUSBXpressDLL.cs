@@ -6,6 +6,8 @@
 //   [4, FF, FF]          the same with the whole file
 //   [1, len lo, len hi]  then len bytes, which replace the start of the file; reply one byte FF
 // An empty file is a logger that does not answer. A read with nothing waiting fails at once.
+// EASYLOG_OTHER_DEVICE, when set, is the product string of a device that is not a logger and that
+// the driver lists before it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -37,17 +39,27 @@ namespace EasyLogUSB
             return path;
         }
 
+        private static int LoggerNumber()
+        {
+            return string.IsNullOrEmpty(Environment.GetEnvironmentVariable("EASYLOG_OTHER_DEVICE")) ? 0 : 1;
+        }
+
         public static int SI_GetNumDevices(ref int numDevices)
         {
-            numDevices = LoggerFile() == null ? 0 : 1;
+            numDevices = (LoggerFile() == null ? 0 : 1) + LoggerNumber();
             return SI_SUCCESS;
         }
 
         public static int SI_GetProductString(int deviceNum, StringBuilder productString, int options)
         {
-            if (LoggerFile() == null || deviceNum != 0)
-                return SI_DEVICE_NOT_FOUND;
             productString.Length = 0;
+            if (deviceNum < LoggerNumber())
+            {
+                productString.Append(Environment.GetEnvironmentVariable("EASYLOG_OTHER_DEVICE"));
+                return SI_SUCCESS;
+            }
+            if (LoggerFile() == null || deviceNum != LoggerNumber())
+                return SI_DEVICE_NOT_FOUND;
             productString.Append("EasyLog USB");
             return SI_SUCCESS;
         }
@@ -68,7 +80,7 @@ namespace EasyLogUSB
 
         public static int SI_Open(int deviceNum, ref IntPtr handle)
         {
-            if (LoggerFile() == null || deviceNum != 0)
+            if (LoggerFile() == null || deviceNum != LoggerNumber())
                 return SI_DEVICE_NOT_FOUND;
             open = true;
             handle = new IntPtr(1);

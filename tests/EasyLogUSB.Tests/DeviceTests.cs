@@ -64,6 +64,32 @@ namespace EasyLogUSB.Tests
                 Assert.Equal(2, l.Memory[768 + 5]);
                 Assert.Equal(3, l.Memory[1024 + 6]);
                 Assert.Equal(4, l.Memory[1535]);
+
+                // The main block reads, but the channel blocks are too long to: the read fails.
+                file = new byte[1600];
+                file[0] = 64;
+                File.WriteAllBytes(l.Path, file);
+                Assert.False(ddf.getConfig());
+            }
+        }
+
+        [Fact]
+        public void ALoggerListedAfterAnotherDeviceIsTheOneOpened()
+        {
+            using (Logger l = new Logger())
+            {
+                Environment.SetEnvironmentVariable("EASYLOG_OTHER_DEVICE", "USB Keyboard");
+                try
+                {
+                    DeviceDataFunctions ddf = Connect(l);
+                    Assert.Equal(1, l.Window.menu.cmbDevice.SelectedIndex);
+                    Assert.True(ddf.getConfig());
+                    Assert.Equal(27, globalClass.loggertype);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("EASYLOG_OTHER_DEVICE", null);
+                }
             }
         }
 
