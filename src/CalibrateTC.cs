@@ -328,6 +328,13 @@ namespace EasyLogUSB
             float r1 = t1 + h1;
             float r2 = t2 + h2;
 
+            // Two equal points give no line, so nothing is written.
+            if (t1 == t2)
+            {
+                MessageBox.Show("Error with calibration values", "EasyLog USB", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
+            }
+
             // Example: t1=0, h1=1, t2=100, h2=-1 gives r1=1, r2=99. Then m = (1-99)/(0-100) = 0.98
             // and c = (0*99 - 100*1)/(0-100) = 1.
             float m = (float)((r1 - r2) / (t1 - t2));

@@ -1654,14 +1654,16 @@ namespace EasyLogUSB
             float measurement1 = defread1 + adjust1;
             float measurement2 = defread2 + adjust2;
 
+            // Two equal readings give no line, so nothing is written.
+            if (defread1 == defread2)
+            { MessageBox.Show("Error with calibration values", "EasyLog USB", MessageBoxButtons.OK, MessageBoxIcon.Warning); return false; }
+
             // The gain and offset describe the line through (defread1, defread1 + adjust1) and
             // (defread2, defread2 + adjust2), so a raw reading r becomes M * r + C. Example:
             // readings 25 and 100 with adjustments +0.5 and -1.0 give measurements 25.5 and 99.0.
             // Then M = -73.5 / -75 = 0.98 and C = (25 * 99 - 100 * 25.5) / -75 = 1.0. Check: 0.98
             // * 25 + 1 = 25.5.
             float newGain = (measurement1 - measurement2) / (defread1 - defread2);
-            // When both default readings are equal the divisor is zero. Float division then gives
-            // infinity or NaN rather than throwing, so the catch above never sees this case.
             float newOffset = (defread1 * measurement2 - defread2 * measurement1) / (defread1 - defread2);
 
             if (loggerFunctions.SetUserCalibM(newGain) && loggerFunctions.SetUserCalibC(newOffset))

@@ -1637,10 +1637,8 @@ namespace EasyLogUSB
                             {
                                 // The slope and offset are worked out in the scale checked now, so
                                 // the scale must already match what the user entered.
-                                if (dualMode)
-                                    calcAndSetDualModeMC();
-                                else
-                                    calcAndSetSingleModeMC();
+                                if (dualMode ? !calcAndSetDualModeMC() : !calcAndSetSingleModeMC())
+                                    return false;
                             }
                             catch
                             {
@@ -1765,14 +1763,19 @@ namespace EasyLogUSB
             float calibPoint1abs = inputPoint1 + calibPoint1;
             float calibPoint2abs = inputPoint2 + calibPoint2;
 
+            // Two equal readings give no line.
+            if (inputPoint1 == inputPoint2)
+            {
+                MessageBox.Show("You have not entered a valid Point 2 value", "Invalid Data", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return false;
+            }
+
             // Line through the two corrected points (input, input + adjustment). Example: 25 with
             // +1.0 and 100 with +2.0 give points (25, 26) and (100, 102), so slope = (26 − 102) /
             // (25 − 100) = −76 / −75 ≈ 1.0133.
             float calculatedSlope = (calibPoint1abs - calibPoint2abs) / (inputPoint1 - inputPoint2);
             // Intercept of the same line. With the example above: (25·102 − 100·26) / (25 − 100) =
-            // −50 / −75 ≈ 0.6667, so 25·1.0133 + 0.6667 ≈ 26 as required. If both input points are
-            // equal the denominator is zero, and float division then yields infinity or NaN
-            // instead of throwing, so the catch above does not see it.
+            // −50 / −75 ≈ 0.6667, so 25·1.0133 + 0.6667 ≈ 26 as required.
             float calculatedIntercept = ((inputPoint1 * calibPoint2abs) - (inputPoint2 * calibPoint1abs)) / (inputPoint1 - inputPoint2);
 
             if( loggerFunctions.SetUserCalibM(calculatedSlope) && loggerFunctions.SetUserCalibC(calculatedIntercept))

@@ -31,6 +31,16 @@ namespace EasyLogUSB.Tests
                 Key(page.Controls["tctext_1"], Keys.Down);
                 Assert.Equal("Dual Point", page.Controls["tctext_1"].Text);
 
+                // Two equal readings give no line: the page stays and the logger keeps its slope.
+                byte[] before = l.Memory;
+                page.Controls["defread2val1_h"].Text = "25.0";
+                Dialogs.Answer();
+                ((Button)page.Controls["nextFalseButton"]).PerformClick();
+                Assert.Equal(new[] { "Invalid Data: You have not entered a valid Point 2 value" }, Dialogs.Seen.ToArray());
+                Assert.Same(page, l.Page<calibrateUserTC>());
+                Assert.Equal(before, l.Memory);
+                page.Controls["defread2val1_h"].Text = "100.0";
+
                 // A click on the °F picture, answered OK, converts; one on °C answered Cancel does not.
                 Click(page.Controls["tempf1"], "OK");
                 Assert.Equal("77.0", page.Controls["defread1val1_h"].Text);

@@ -25,6 +25,13 @@ namespace EasyLogUSB.Tests
             new CalibrateTc(0).convertWithinBounds();
             Assert.Equal(0.98f, BitConverter.ToSingle(globalClass.configBlock, 236), 5);
             Assert.Equal(1f, BitConverter.ToSingle(globalClass.configBlock, 240), 5);
+
+            // Two equal points give no line, and the slope and offset stay.
+            loggerFunctions.setUserCalibInput("0.0", 2);
+            Dialogs.Answer();
+            new CalibrateTc(0).convertWithinBounds();
+            Assert.Equal(new[] { "EasyLog USB: Error with calibration values" }, Dialogs.Seen.ToArray());
+            Assert.Equal(0.98f, BitConverter.ToSingle(globalClass.configBlock, 236), 5);
         }
 
         [Fact]
