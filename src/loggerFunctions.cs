@@ -280,7 +280,7 @@ namespace EasyLogUSB
 				// This undoes the raw-to-value chain used in getAlarmValue, value = (m*raw + c) *
 				// scale, to recover the ADC count. Example: m=0.01, c=0, scale=1 and a value of 5
 				// give 500.
-				adc=Convert.ToInt32((valin - offset) / multiplier / scale );
+				adc=Convert.ToInt32((valin / scale - offset) / multiplier );
 				
 				return adc;
 			}
@@ -511,7 +511,6 @@ namespace EasyLogUSB
 			int i=-1;
 
 			// The firmware version is up to 4 ASCII bytes at 48..51 and ends at the first zero.
-			// Unused slots stay zero, and those NUL characters are not removed by Trim.
 			for(int idx=48;idx<52;idx++)
 			{
 				if(globalClass.configBlock[idx] != 0)
@@ -525,7 +524,7 @@ namespace EasyLogUSB
 				}
 			}
 
-            return System.Text.Encoding.ASCII.GetString(fwbytes).Trim();
+            return System.Text.Encoding.ASCII.GetString(fwbytes, 0, i + 1).Trim();
 		}
 
 		public static long getDeviceSerial()
@@ -535,7 +534,7 @@ namespace EasyLogUSB
 			temp=globalClass.configBlock[52];
 			temp+= globalClass.configBlock[53]<<8;
 			temp+= globalClass.configBlock[54]<<16;
-			temp+= globalClass.configBlock[55]<<24;
+			temp+= (long)globalClass.configBlock[55]<<24;
 			return temp;
 		}
 
@@ -972,13 +971,12 @@ namespace EasyLogUSB
 
 
 		/// <summary>
-		/// This returns bits 0..2, but setTriggerVoltage only writes bits 0..1, and bit 2 is also
-		/// used by setVoltFree.
+		/// Bits 0..1, as setTriggerVoltage writes them; bit 2 is used by setVoltFree.
 		/// </summary>
 		public static short getTriggerVolt()
 		{
 			long raw=globalClass.configBlock[46];
-			return Convert.ToInt16(raw&7);
+			return Convert.ToInt16(raw&3);
 		}
 
 		public static short getTriggerEdge()
@@ -1192,16 +1190,16 @@ namespace EasyLogUSB
             switch (GetActCalInputMode())
             {
                 case 1://mV D.C.
-                    unit = "mV a.c";
-                    break;
-                case 2:// mV A.C.
                     unit = "mV d.c";
                     break;
+                case 2:// mV A.C.
+                    unit = "mV a.c";
+                    break;
                 case 3://A D.C.
-                    unit = "A a.c";
+                    unit = "A d.c";
                     break;
                 case 4:// A A.C.
-                    unit = "A d.c";
+                    unit = "A a.c";
                     break;
                 case 5:// kW
                     unit = "kW";
@@ -3697,7 +3695,7 @@ namespace EasyLogUSB
                     double off = ((in1 * out2) - (in2 * out1)) / (in1 - in2);
                     valin = (valin - off) / inum;
 				    float scale=BitConverter.ToSingle(globalClass.configBlock,108);
-                    iraw = Convert.ToInt32((valin - offset) / multiplier / scale);
+                    iraw = Convert.ToInt32((valin / scale - offset) / multiplier);
                 }
 			}
 			else if(globalClass.loggertype == 8)
@@ -3969,7 +3967,7 @@ namespace EasyLogUSB
             double off = ((in1 * out2) - (in2 * out1)) / (in1 - in2);
             valin = (valin - off) / inum;
             float scale = BitConverter.ToSingle(globalClass.configBlock, 108);
-            iraw = Convert.ToInt32((valin - offset) / multiplier / scale);
+            iraw = Convert.ToInt32((valin / scale - offset) / multiplier);
 
 
 			if(channel == 1)
@@ -5121,11 +5119,12 @@ namespace EasyLogUSB
             {
                 // Reads the named value under HKCU\Control Panel\keyin. A missing key or value
                 // throws inside the try, and the method returns an empty string.
-                RegistryKey rkRegistrykey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Control Panel" + "\\" + keyin, true);
+                using (RegistryKey rkRegistrykey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Control Panel" + "\\" + keyin, true))
+                {
+                    System.Diagnostics.Debug.WriteLine(rkRegistrykey.ToString());
 
-                System.Diagnostics.Debug.WriteLine(rkRegistrykey.ToString());
-
-                return rkRegistrykey.GetValue(subkeyin).ToString();
+                    return rkRegistrykey.GetValue(subkeyin).ToString();
+                }
 
             }
             catch

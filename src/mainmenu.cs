@@ -614,6 +614,10 @@ namespace EasyLogUSB
                                     }
 
                                 }
+                                else
+                                {
+                                    MessageBox.Show("The connected logger was unable to stop correctly.\nPlease disconnect and re-connect your data logger to the PC and try again", "Error stopping logger", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                }
 
                             }
                             else  //logger is stopped or marked to stop overwrite user settings with internal configset
@@ -718,6 +722,7 @@ namespace EasyLogUSB
                 loggerFunctions.SetInitialDirectory(Path.GetFullPath(fd.FileName));
 
             }
+            fd.Dispose();
 
             char c = '"';
             // The path is quoted so that a path with spaces reaches the viewer as one argument.
@@ -732,8 +737,9 @@ namespace EasyLogUSB
                     System.Diagnostics.Process.Start(Application.StartupPath + "\\" + "EasyLogGraph.exe", filepath + " LA");
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "EasyLog USB", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             button3.Image = Properties.Resources.buttonsview;
@@ -877,7 +883,7 @@ namespace EasyLogUSB
             }
             catch
             {
-               
+                throw;
             }
         }
 

@@ -30,9 +30,16 @@ namespace EasyLogUSB
             if (File.Exists(sourceFile))
             {
                 FileStream setting_file = File.Open(sourceFile, FileMode.Open);
-                XmlSerializer serialise_setting = new XmlSerializer(typeof(GFXCONFIG));
-                globalClass.gfxconfig = (GFXCONFIG)serialise_setting.Deserialize(setting_file);
-                setting_file.Close();
+                try
+                {
+                    XmlSerializer serialise_setting = new XmlSerializer(typeof(GFXCONFIG));
+                    globalClass.gfxconfig = (GFXCONFIG)serialise_setting.Deserialize(setting_file);
+                    loaded = true;
+                }
+                finally
+                {
+                    setting_file.Close();
+                }
             }
             else
             {
@@ -40,7 +47,7 @@ namespace EasyLogUSB
                 // current setup in memory too.
                 SaveConfig();
             }
-            // Returns false whether or not the file was read.
+            // True only when the file was read.
             return loaded;
         }
 

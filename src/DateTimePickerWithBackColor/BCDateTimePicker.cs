@@ -156,6 +156,7 @@ namespace DateTimePickerWithBackColor
                 state = ComboBoxState.Disabled;
             }
 
+            g.FillRectangle(BB, this.ClientRectangle);
             // Text is drawn from the left edge, 2 pixels down, in the Font of the control and the
             // chosen foreground colour.
             g.DrawString(this.Text, this.Font, FB, 0, 2);
@@ -164,6 +165,7 @@ namespace DateTimePickerWithBackColor
             g.DrawImage(EasyLogUSB.Properties.Resources.tempbutt, rec);
             g.Dispose();
             BB.Dispose();
+            FB.Dispose();
         }
 
         /// <summary>

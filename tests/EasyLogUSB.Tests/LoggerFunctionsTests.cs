@@ -170,5 +170,37 @@ namespace EasyLogUSB.Tests
                 Assert.False(loggerFunctions.checkValidCharacters(bad));
             }
         }
+
+        [Fact]
+        public void AlarmsOnAScaledInputReadBackAsSet()
+        {
+            // m 0.01, c 1, scale 2 and the user calibration 0..10 to 0..10: a count of 400 reads
+            // (0.01 * 400 + 1) * 2 = 10.
+            Block(4);
+            globalClass.configBlock[46] = 1;
+            loggerFunctions.setCalValue("input1", "0");
+            loggerFunctions.setCalValue("output1", "0");
+            loggerFunctions.setCalValue("input2", "10");
+            loggerFunctions.setCalValue("output2", "10");
+            BitConverter.GetBytes(0.01f).CopyTo(globalClass.configBlock, 36);
+            BitConverter.GetBytes(1f).CopyTo(globalClass.configBlock, 40);
+            BitConverter.GetBytes(2f).CopyTo(globalClass.configBlock, 108);
+
+            Assert.Equal(400, loggerFunctions.getRawValue(10));
+            loggerFunctions.setAlarmValue(1, 1, 10);
+            Assert.Equal("10.0", loggerFunctions.getAlarmValue(1, 1));
+            loggerFunctions.SetAlarmValueSwappedRaw(1, 2, 10);
+            Assert.Equal("10.0", loggerFunctions.getAlarmValue(1, 2));
+        }
+
+        [Fact]
+        public void MeasurementUnitsNameDirectAndAlternatingCurrent()
+        {
+            Block(26);
+            globalClass.configBlock[46] = 0;          // mV, d.c.
+            Assert.Equal("mV d.c", loggerFunctions.GetActDisplayUnit());
+            globalClass.configBlock[46] = 3;          // A, a.c.
+            Assert.Equal("A a.c", loggerFunctions.GetActDisplayUnit());
+        }
     }
 }
