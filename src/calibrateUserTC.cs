@@ -1637,7 +1637,7 @@ namespace EasyLogUSB
                             {
                                 // The slope and offset are worked out in the scale checked now, so
                                 // the scale must already match what the user entered.
-                                if (dualMode ? !calcAndSetDualModeMC() : !calcAndSetSingleModeMC())
+                                if (!(dualMode ? calcAndSetDualModeMC() : calcAndSetSingleModeMC()))
                                     return false;
                             }
                             catch
