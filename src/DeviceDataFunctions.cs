@@ -89,22 +89,22 @@ namespace EasyLogUSB
             SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Open(cmbDevice.SelectedIndex, ref SLUSBXpressDLL.hUSBDevice);
             if (SLUSBXpressDLL.Status == SLUSBXpressDLL.SI_SUCCESS)
             {
-                byte[] array = new byte[3];
-                byte[] sd = new byte[3];
+                byte[] command = new byte[3];
+                byte[] reply = new byte[3];
                 byte[] Confblock = new byte[512];
                 int sCount = 0;
 
 
-                array[0] = System.Convert.ToByte(0);
-                array[1] = System.Convert.ToByte(255);
-                array[2] = System.Convert.ToByte(255);
+                command[0] = 0;
+                command[1] = 255;
+                command[2] = 255;
 
                 // Clears stale bytes so the header read next belongs to this request.
                 SLUSBXpressDLL.SI_FlushBuffers(SLUSBXpressDLL.hUSBDevice, 1, 1);
 
                 // Command 0 with length 0xFFFF requests the configuration block. The logger
                 // answers with a 3-byte header carrying the real length.
-                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(SLUSBXpressDLL.hUSBDevice, ref array[0], 3, ref sCount, 0);
+                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(SLUSBXpressDLL.hUSBDevice, ref command[0], 3, ref sCount, 0);
 
                 if (sCount != 3 || SLUSBXpressDLL.Status != SLUSBXpressDLL.SI_SUCCESS)
                 {
@@ -115,7 +115,7 @@ namespace EasyLogUSB
                     sCount = 0;
                     // wait for a while, the logger may have to wake up
                     Thread.Sleep(25);
-                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(SLUSBXpressDLL.hUSBDevice, ref sd[0], 3, ref sCount, 0);
+                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(SLUSBXpressDLL.hUSBDevice, ref reply[0], 3, ref sCount, 0);
 
                     if (sCount != 3 || SLUSBXpressDLL.Status != SLUSBXpressDLL.SI_SUCCESS)
                     {
@@ -130,8 +130,8 @@ namespace EasyLogUSB
                         // The reply's second and third bytes give the block length, low byte
                         // first; for example 0x00 0x02 means 512. Zero or anything larger than the
                         // buffer is rejected before reading.
-                        bufferSize = (int)sd[1];
-                        bufferSize += (int)sd[2] << 8;
+                        bufferSize = reply[1];
+                        bufferSize += reply[2] << 8;
                         if (bufferSize <= 0 || bufferSize > Confblock.Length)
                         {
                             status = false;
@@ -168,7 +168,7 @@ namespace EasyLogUSB
                 for (int i = 52; i < 56; i++)
                 {
                     // check the global class codes
-                    if (Confblock[i] != (byte)globalClass.configBlock[i])
+                    if (Confblock[i] != globalClass.configBlock[i])
                     {
                         status = false;
                         break;
@@ -203,24 +203,24 @@ namespace EasyLogUSB
                 SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Open(cmbDevice.SelectedIndex, ref SLUSBXpressDLL.hUSBDevice);
                 if (SLUSBXpressDLL.Status == SLUSBXpressDLL.SI_SUCCESS)
                 {
-                    byte[] array = new byte[3];
-                    byte[] sd = new byte[3];
+                    byte[] command = new byte[3];
+                    byte[] reply = new byte[3];
                     byte[] Confblock = new byte[1536];
 
 
                     // Command 4 requests the extended block with channel settings; command 0
                     // requests only the main block.
                     if (getBigConfig)
-                        array[0] = System.Convert.ToByte(4);
+                        command[0] = 4;
                     else
-                        array[0] = System.Convert.ToByte(0);
+                        command[0] = 0;
 
-                    array[1] = System.Convert.ToByte(255);
-                    array[2] = System.Convert.ToByte(255);
+                    command[1] = 255;
+                    command[2] = 255;
 
                     SLUSBXpressDLL.SI_FlushBuffers(SLUSBXpressDLL.hUSBDevice, 1, 1);
 
-                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(SLUSBXpressDLL.hUSBDevice, ref array[0], 3, ref sCount, 0);
+                    SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(SLUSBXpressDLL.hUSBDevice, ref command[0], 3, ref sCount, 0);
 
                     if (sCount != 3 || SLUSBXpressDLL.Status != SLUSBXpressDLL.SI_SUCCESS)
                     {
@@ -231,7 +231,7 @@ namespace EasyLogUSB
                         sCount = 0;
                         // wait for a while, the logger may have to wake up
                         Thread.Sleep(25);
-                        SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(SLUSBXpressDLL.hUSBDevice, ref sd[0], 3, ref sCount, 0);
+                        SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Read(SLUSBXpressDLL.hUSBDevice, ref reply[0], 3, ref sCount, 0);
 
                         if (sCount != 3 || SLUSBXpressDLL.Status != SLUSBXpressDLL.SI_SUCCESS)
                         {
@@ -244,8 +244,8 @@ namespace EasyLogUSB
 
                             // Same little-endian length as in checkDeviceSerial; the limit here is
                             // 1536, so a full channel block fits.
-                            bufferSize = (int)sd[1];
-                            bufferSize += (int)sd[2] << 8;
+                            bufferSize = reply[1];
+                            bufferSize += reply[2] << 8;
                             if (bufferSize <= 0 || bufferSize > Confblock.Length)
                             {
                                 status = false;
@@ -329,23 +329,23 @@ namespace EasyLogUSB
             SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Open(cmbDevice.SelectedIndex, ref SLUSBXpressDLL.hUSBDevice);
             if (SLUSBXpressDLL.Status == SLUSBXpressDLL.SI_SUCCESS)
             {
-                byte[] array = new byte[3];
-                byte[] sd = new byte[3];
+                byte[] command = new byte[3];
+                byte[] reply = new byte[3];
                 byte[] response = new byte[1];
                 int sCount = 0;
 
 
                 // Command 1 announces a configuration write, followed by its length.
-                array[0] = System.Convert.ToByte(1);
+                command[0] = 1;
                 // The length is sent low byte first; for example ConfigSize 1536 (0x0600) gives
                 // bytes 0x00 then 0x06.
-                array[1] = System.Convert.ToByte(globalClass.ConfigSize & 0x000000FF);
-                array[2] = System.Convert.ToByte((globalClass.ConfigSize & 0x0000FF00) >> 8);
+                command[1] = System.Convert.ToByte(globalClass.ConfigSize & 0x000000FF);
+                command[2] = System.Convert.ToByte((globalClass.ConfigSize & 0x0000FF00) >> 8);
 
                 // flush any data in buffers before Saving config
                 SLUSBXpressDLL.SI_FlushBuffers(SLUSBXpressDLL.hUSBDevice, 1, 1);
 
-                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(SLUSBXpressDLL.hUSBDevice, ref array[0], 3, ref sCount, 0);
+                SLUSBXpressDLL.Status = SLUSBXpressDLL.SI_Write(SLUSBXpressDLL.hUSBDevice, ref command[0], 3, ref sCount, 0);
 
                 if (sCount != 3 || SLUSBXpressDLL.Status != SLUSBXpressDLL.SI_SUCCESS)
                 {
