@@ -47,68 +47,68 @@ namespace EasyLogUSB
         /// </summary>
         private void addTemporaryButtons()
         {
-            Button temp = new Button();
-            temp.Click += new EventHandler(gfxButton_Click);
-            temp.Location = new System.Drawing.Point(500, 30);
-            temp.Width = 50;
-            temp.Height = 30;
-            temp.Text = "Gfx 1";
-            temp.Name = "gfx1";
-            this.Controls.Add(temp);
+            Button gfx1Button = new Button();
+            gfx1Button.Click += new EventHandler(gfxButton_Click);
+            gfx1Button.Location = new System.Drawing.Point(500, 30);
+            gfx1Button.Width = 50;
+            gfx1Button.Height = 30;
+            gfx1Button.Text = "Gfx 1";
+            gfx1Button.Name = "gfx1";
+            this.Controls.Add(gfx1Button);
 
-            Button temp1 = new Button();
-            temp1.Click += new EventHandler(gfxButton_Click);
-            temp1.Location = new System.Drawing.Point(570, 30);
-            temp1.Width = 50;
-            temp1.Height = 30;
-            temp1.Text = "Gfx 2";
-            temp1.Name = "gfx2";
-            this.Controls.Add(temp1);
+            Button gfx2Button = new Button();
+            gfx2Button.Click += new EventHandler(gfxButton_Click);
+            gfx2Button.Location = new System.Drawing.Point(570, 30);
+            gfx2Button.Width = 50;
+            gfx2Button.Height = 30;
+            gfx2Button.Text = "Gfx 2";
+            gfx2Button.Name = "gfx2";
+            this.Controls.Add(gfx2Button);
 
-            Button temp2 = new Button();
-            temp2.Click += new EventHandler(gfxButton_Click);
-            temp2.Location = new System.Drawing.Point(640, 30);
-            temp2.Width = 70;
-            temp2.Height = 30;
-            temp2.Text = "Gfx Dtc";
-            temp2.Name = "gfx3";
-            this.Controls.Add(temp2);
+            Button gfxDtcButton = new Button();
+            gfxDtcButton.Click += new EventHandler(gfxButton_Click);
+            gfxDtcButton.Location = new System.Drawing.Point(640, 30);
+            gfxDtcButton.Width = 70;
+            gfxDtcButton.Height = 30;
+            gfxDtcButton.Text = "Gfx Dtc";
+            gfxDtcButton.Name = "gfx3";
+            this.Controls.Add(gfxDtcButton);
 
-            Button temp3 = new Button();
-            temp3.Click += new EventHandler(gfxdownload_Click);
-            temp3.Location = new System.Drawing.Point(640, 200);
-            temp3.Width = 70;
-            temp3.Height = 30;
-            temp3.Text = "Download Gfx";
-            temp3.Name = "downloadgfx";
-            this.Controls.Add(temp3);
+            Button downloadGfxButton = new Button();
+            downloadGfxButton.Click += new EventHandler(gfxdownload_Click);
+            downloadGfxButton.Location = new System.Drawing.Point(640, 200);
+            downloadGfxButton.Width = 70;
+            downloadGfxButton.Height = 30;
+            downloadGfxButton.Text = "Download Gfx";
+            downloadGfxButton.Name = "downloadgfx";
+            this.Controls.Add(downloadGfxButton);
 
-            Button temp4 = new Button();
-            temp4.Click += new EventHandler(gfxStatusButton_Click);
-            temp4.Location = new System.Drawing.Point(500, 500);
-            temp4.Width = 70;
-            temp4.Height = 30;
-            temp4.Text = "Status Gfx";
-            temp4.Name = "statusgfx";
-            this.Controls.Add(temp4);
+            Button statusGfxButton = new Button();
+            statusGfxButton.Click += new EventHandler(gfxStatusButton_Click);
+            statusGfxButton.Location = new System.Drawing.Point(500, 500);
+            statusGfxButton.Width = 70;
+            statusGfxButton.Height = 30;
+            statusGfxButton.Text = "Status Gfx";
+            statusGfxButton.Name = "statusgfx";
+            this.Controls.Add(statusGfxButton);
 
-            Button temp5 = new Button();
-            temp5.Click += new EventHandler(gfxStatusButton_Click);
-            temp5.Location = new System.Drawing.Point(570, 500);
-            temp5.Width = 70;
-            temp5.Height = 30;
-            temp5.Text = "Status Gfx2";
-            temp5.Name = "statusgfx2";
-            this.Controls.Add(temp5);
+            Button statusGfx2Button = new Button();
+            statusGfx2Button.Click += new EventHandler(gfxStatusButton_Click);
+            statusGfx2Button.Location = new System.Drawing.Point(570, 500);
+            statusGfx2Button.Width = 70;
+            statusGfx2Button.Height = 30;
+            statusGfx2Button.Text = "Status Gfx2";
+            statusGfx2Button.Name = "statusgfx2";
+            this.Controls.Add(statusGfx2Button);
 
-            Button temp6 = new Button();
-            temp6.Click += new EventHandler(gfxStatusButton_Click);
-            temp6.Location = new System.Drawing.Point(640, 500);
-            temp6.Width = 70;
-            temp6.Height = 30;
-            temp6.Text = "Status Gfx DTC";
-            temp6.Name = "statusgfxDTC";
-            this.Controls.Add(temp6);
+            Button statusGfxDtcButton = new Button();
+            statusGfxDtcButton.Click += new EventHandler(gfxStatusButton_Click);
+            statusGfxDtcButton.Location = new System.Drawing.Point(640, 500);
+            statusGfxDtcButton.Width = 70;
+            statusGfxDtcButton.Height = 30;
+            statusGfxDtcButton.Text = "Status Gfx DTC";
+            statusGfxDtcButton.Name = "statusgfxDTC";
+            this.Controls.Add(statusGfxDtcButton);
 
 
         }
@@ -121,15 +121,15 @@ namespace EasyLogUSB
         /// </summary>
         private void gfxStatusButton_Click(object sender, EventArgs e)
         {
-            Button sender1 = (Button)sender;
+            Button button = (Button)sender;
 
             // These names must match the Name values given in addTemporaryButtons. Any other name
             // shows the error and returns before any global setting changes.
-            if (sender1.Name == "statusgfx")
+            if (button.Name == "statusgfx")
                 globalClass.loggertype = 64;
-            else if (sender1.Name == "statusgfx2")
+            else if (button.Name == "statusgfx2")
                 globalClass.loggertype = 65;
-            else if (sender1.Name == "statusgfxDTC")
+            else if (button.Name == "statusgfxDTC")
                 globalClass.loggertype = 66;
             else
             {
@@ -143,8 +143,8 @@ namespace EasyLogUSB
             globalClass.alarmrhConfigType = 1;
 
             // The config is keyed by the logger type as text, for example "64".
-            TemporyConfig temp10 = new TemporyConfig(globalClass.loggertype.ToString());
-            temp10.LoadConfig();
+            TemporyConfig tempConfig = new TemporyConfig(globalClass.loggertype.ToString());
+            tempConfig.LoadConfig();
 
             // These copies follow LoadConfig for the type chosen above; keep them after it.
             globalClass.configBlock = globalClass.gfxconfig.configBlock;
@@ -168,14 +168,14 @@ namespace EasyLogUSB
         /// </summary>
         private void gfxButton_Click(object sender, EventArgs e)
         {
-            Button sender1 = (Button)sender;
+            Button button = (Button)sender;
 
             // The names here must match those in addTemporaryButtons, as in gfxStatusButton_Click.
-            if (sender1.Name == "gfx1")
+            if (button.Name == "gfx1")
                 globalClass.loggertype = 64;
-            else if (sender1.Name == "gfx2")
+            else if (button.Name == "gfx2")
                 globalClass.loggertype = 65;
-            else if (sender1.Name == "gfx3")
+            else if (button.Name == "gfx3")
                 globalClass.loggertype = 66;
             else
             {
@@ -188,8 +188,8 @@ namespace EasyLogUSB
             globalClass.alarmConfigType = 1;
             globalClass.alarmrhConfigType = 1;
             
-            TemporyConfig temp10 = new TemporyConfig(globalClass.loggertype.ToString());
-            temp10.LoadConfig();
+            TemporyConfig tempConfig = new TemporyConfig(globalClass.loggertype.ToString());
+            tempConfig.LoadConfig();
 
             globalClass.configBlock = globalClass.gfxconfig.configBlock;
             globalClass.ConfigChannel1 = globalClass.gfxconfig.ConfigChannel1;
@@ -293,20 +293,20 @@ namespace EasyLogUSB
                             // battery critical, [3] is read according to logger type, and [4]
                             // selects the stop prompts below. Critical is tested first, so at most
                             // one battery message shows.
-                            int[] temp = loggerFunctions.getDeviceWarnings();
-                            if (temp[2] == 1)  //BATTERY CRITICAL
+                            int[] warnings = loggerFunctions.getDeviceWarnings();
+                            if (warnings[2] == 1)  //BATTERY CRITICAL
                             {
                                 MessageBox.Show("Warning:- The battery is critically low.\nLogging may have stopped early.\nThe battery must be replaced before starting another log.", "Battery Low", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             }
 
-                            else if (temp[1] == 1) //BATTERY low
+                            else if (warnings[1] == 1) //BATTERY low
                             {
                                 MessageBox.Show("Warning:- The battery is low.\nIt is recommended that the battery is replaced before starting another log.", "Battery Low", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                             }
 
-                            if (temp[3] == 1) //CO SENSOR FAILURE/EXPOSURE
+                            if (warnings[3] == 1) //CO SENSOR FAILURE/EXPOSURE
                             {
                                 if (globalClass.loggertype == 9 || globalClass.loggertype == 11)
                                 {
@@ -351,7 +351,7 @@ namespace EasyLogUSB
                             // When flag 4 is set, the prompt depends on the current logging
                             // status, and No leaves before anything is stopped. The
                             // undownloaded-data prompt below is asked only when flag 4 is clear.
-                            if (temp[4] == 1) //MEMORY FULL
+                            if (warnings[4] == 1) //MEMORY FULL
                             {
                                 if (loggerFunctions.GetCurrentLoggingStatus() == LoggerStatus.WaitingForPushToStart)
                                 {
@@ -381,7 +381,7 @@ namespace EasyLogUSB
                                 // Both the flag and a nonzero sample count are needed, so a
                                 // flagged logger with zero samples goes on without asking. Cancel
                                 // leaves without stopping the logger.
-                                if ((temp[0] == 1) && (loggerFunctions.getNoSamples() != 0))
+                                if ((warnings[0] == 1) && (loggerFunctions.getNoSamples() != 0))
                                 {
                                     if (MessageBox.Show("The USB Data Logger contains data that has not been downloaded." + Environment.NewLine + "Entering set up may cause data to be lost", "Possible Data Loss", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.Cancel)
                                     {
@@ -494,18 +494,18 @@ namespace EasyLogUSB
                         if (loggerFunctions.getDeviceType() == true) //device type is compatible with this software
                         {
                             
-                            int[] temp = loggerFunctions.getDeviceWarnings();
-                            if (temp[2] == 1)  //BATTERY CRITICAL
+                            int[] warnings = loggerFunctions.getDeviceWarnings();
+                            if (warnings[2] == 1)  //BATTERY CRITICAL
                             {
                                 MessageBox.Show("Warning:- The battery is critically low.\nLogging may have stopped early.\nThe battery must be replaced before starting another log.", "Battery Low", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
-                            else if (temp[1] == 1) //BATTERY low
+                            else if (warnings[1] == 1) //BATTERY low
                             {
                                 MessageBox.Show("Warning:- The battery is low.\nIt is recommended that the battery is replaced before starting another log.", "Battery Low", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
 
-                            if (temp[3] == 1) //CO SENSOR FAILURE/EXPOSURE
+                            if (warnings[3] == 1) //CO SENSOR FAILURE/EXPOSURE
                             {
                                 if (globalClass.loggertype == 9 || globalClass.loggertype == 11)
                                 {
@@ -514,7 +514,7 @@ namespace EasyLogUSB
 
                             }
 
-                            if (temp[4] == 1) //MEMORY FULL //is currently logging
+                            if (warnings[4] == 1) //MEMORY FULL //is currently logging
                             {
 
                                 if (loggerFunctions.GetCurrentLoggingStatus() == LoggerStatus.WaitingForPushToStart)
@@ -544,7 +544,7 @@ namespace EasyLogUSB
                             // For type 27, flag 3 means a probe error. For types 9 and 11 the same
                             // flag gave the CO message above. Type 69 reads flag words instead of
                             // flag 3.
-                            if (globalClass.loggertype == 27 && temp[3] == 1) //EL-USB-2-LCD only, shows info if probe error occured during session
+                            if (globalClass.loggertype == 27 && warnings[3] == 1) //EL-USB-2-LCD only, shows info if probe error occured during session
                             {
 
                                 MessageBox.Show("During the last log session a probe connection error occurred. Ensure the probe connector is fully inserted. Connection errors will be shown on the graph as readings lower than -50°C (-58°F).", "EasyLog USB", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -558,7 +558,7 @@ namespace EasyLogUSB
                                 // Shifting right by 12 and masking with 1 leaves 0 or 1: 0x1000
                                 // gives 1 and 0x0FFF gives 0. The message shows once even when
                                 // both words have the bit set.
-                                if(Convert.ToInt16(((flag1)>>12)&1) == 1 || Convert.ToInt16(((flag2)>>12)&1)==1)
+                                if (((flag1 >> 12) & 1) == 1 || ((flag2 >> 12) & 1) == 1)
                                 {
                                      MessageBox.Show("During the last log session a probe connection error occurred. Ensure the probe connector is fully inserted. Connection errors will be shown on the graph as readings lower than -50°C (-58°F).", "EasyLog USB", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -717,7 +717,7 @@ namespace EasyLogUSB
 
             if (fd.ShowDialog() == DialogResult.OK)
             {
-                filepath = fd.FileName.ToString() ?? "";
+                filepath = fd.FileName;
                 isok = true;
                 loggerFunctions.SetInitialDirectory(Path.GetFullPath(fd.FileName));
 
@@ -799,20 +799,20 @@ namespace EasyLogUSB
                 Type t = sender.GetType();
                 if (t == typeof(System.Windows.Forms.Button))
                 {
-                    Button myTempButton = (Button)sender;
-                    if (myTempButton.Name == "setupFalse1")
+                    Button button = (Button)sender;
+                    if (button.Name == "setupFalse1")
                     {
                         button1.Image = Properties.Resources.buttonsetupover;
                         button2.Image = Properties.Resources.buttonstop;
                         button3.Image = Properties.Resources.buttonsview;
                     }
-                    else if (myTempButton.Name == "downloadFalse1")
+                    else if (button.Name == "downloadFalse1")
                     {
                         button2.Image = Properties.Resources.buttonstopover;
                         button1.Image = Properties.Resources.buttonsetupoff;
                         button3.Image = Properties.Resources.buttonsview;
                     }
-                    else if (myTempButton.Name == "viewFalse1")
+                    else if (button.Name == "viewFalse1")
                     {
                         button3.Image = Properties.Resources.buttonsviewover;
                         button1.Image = Properties.Resources.buttonsetupoff;
@@ -837,16 +837,16 @@ namespace EasyLogUSB
                 Type t = sender.GetType();
                 if (t == typeof(System.Windows.Forms.Button))
                 {
-                    Button myTempButton = (Button)sender;
-                    if (myTempButton.Name == "setupFalse1")
+                    Button button = (Button)sender;
+                    if (button.Name == "setupFalse1")
                     {
                         button1.Image = Properties.Resources.buttonsetupoff;
                     }
-                    else if (myTempButton.Name == "downloadFalse1")
+                    else if (button.Name == "downloadFalse1")
                     {
                         button2.Image = Properties.Resources.buttonstop;
                     }
-                    else if (myTempButton.Name == "viewFalse1")
+                    else if (button.Name == "viewFalse1")
                     {
                         button3.Image = Properties.Resources.buttonsview;
                     }
@@ -866,17 +866,17 @@ namespace EasyLogUSB
         {
             try
             {
-                Button temp7 = (Button)sender;
-                if (temp7.Name == "setupFalse1")
+                Button button = (Button)sender;
+                if (button.Name == "setupFalse1")
                 {
                     this.button1on_Click(null, null);
                     
                 }
-                else if (temp7.Name == "downloadFalse1")
+                else if (button.Name == "downloadFalse1")
                 {
                     this.button2on_Click(null, null);
                 }
-                else if (temp7.Name == "viewFalse1")
+                else if (button.Name == "viewFalse1")
                 {
                     this.button3on_Click(null, null);
                 }
