@@ -116,7 +116,7 @@ namespace EasyLogUSB
         // Get values from the raw configuration block
         public static double GetAlarmLimits(short channel, bool isCel, bool isLow)
         {
-            double num = 0.0;
+            double limit = 0.0;
 
             // These are the fixed alarm-limit bounds for each model. Only channel 1 is bounded for
             // the first group. Any channel or type not listed returns 0. The Fahrenheit values are
@@ -133,15 +133,15 @@ namespace EasyLogUSB
                     {
                         if (isLow)
                         {
-                            num = -40.0;
+                            limit = -40.0;
                         }
                         else if (isCel)
                         {
-                            num = 87.5;
+                            limit = 87.5;
                         }
                         else
                         {
-                            num = 189.0;
+                            limit = 189.0;
                         }
                     }
                     break;
@@ -150,22 +150,22 @@ namespace EasyLogUSB
                     {
                         if (isCel)
                         {
-                            num = -10.0;
+                            limit = -10.0;
                         }
                         else
                         {
-                            num = 14.0;
+                            limit = 14.0;
                         }
                     }
                     else
                     {
                         if (isCel)
                         {
-                            num = 50.0;
+                            limit = 50.0;
                         }
                         else
                         {
-                            num = 122.0;
+                            limit = 122.0;
                         }
                     }
                     break;
@@ -176,16 +176,16 @@ namespace EasyLogUSB
                     if (isLow)
                     {
                         if (isCel)
-                            num = -30.0;
+                            limit = -30.0;
                         else
-                            num = -22.0;
+                            limit = -22.0;
                     }
                     else
                     {
                         if (isCel)
-                            num = 80.0;
+                            limit = 80.0;
                         else
-                            num = 176.0;
+                            limit = 176.0;
                     }
                     break;
                 case 66:
@@ -193,33 +193,33 @@ namespace EasyLogUSB
                     if (isLow)
                     {
                         if (isCel)
-                            num = -200.0;
+                            limit = -200.0;
                         else
-                            num = -328.0;
+                            limit = -328.0;
                     }
                     else
                     {
                         if (isCel)
-                            num = 1350.0;
+                            limit = 1350.0;
                         else
-                            num = 2462.0;
+                            limit = 2462.0;
                     }
                     break;
                 case 69:
                     if (isLow)
                     {
-                        num = -40.0;
+                        limit = -40.0;
                     }
                     else
                     {
                         if (isCel)
-                            num = 125.0;
+                            limit = 125.0;
                         else
-                            num = 257.0;
+                            limit = 257.0;
                     }
                     break;
             }
-            return num;
+            return limit;
         }
 
         public static bool GetRolloverMode()
@@ -500,9 +500,7 @@ namespace EasyLogUSB
         
         public static short GetNoOfSessions()
         {
-            short getsess;
-            getsess=(short)globalClass.configBlock[58];
-            return getsess;
+            return globalClass.configBlock[58];
         }
 
 		public static string getDeviceFirmwareVersion()
@@ -786,9 +784,7 @@ namespace EasyLogUSB
 
         public static long GetTotalSessionSampleCount()
         {
-            long TotalSamples = 0;
-            TotalSamples = globalClass.configBlock[267];
-            return TotalSamples;
+            return globalClass.configBlock[267];
         }
 
         public static long getSpan()
@@ -1169,9 +1165,7 @@ namespace EasyLogUSB
 
             // The supply voltage is 16 bits at 244..245, in tenths of a volt. Example: raw 2300
             // gives 230.0.
-            double returnV = (double)voltage / 10;
-
-            return returnV; 
+            return (double)voltage / 10;
         }
         public static double GetEnergyUnitCost()
         {
@@ -1179,9 +1173,7 @@ namespace EasyLogUSB
             price += (globalClass.configBlock[247] << 8);
 
             // The unit cost is 16 bits at 246..247, in thousandths. Example: raw 145 gives 0.145.
-            double returnV = (double)price / 1000;
-
-            return returnV; 
+            return (double)price / 1000;
         }
 
         public static string GetActDisplayUnit()
@@ -1816,9 +1808,7 @@ namespace EasyLogUSB
 
         public static long getFlagBits2()
         {
-            long getbits=0;
-            getbits=globalClass.configBlock[47];
-            return getbits;
+            return globalClass.configBlock[47];
         }
 
         public static DateTime getStartDate()
@@ -1863,8 +1853,7 @@ namespace EasyLogUSB
                 }
                 catch (Exception p)
                 {
-                    ArgumentException s = new ArgumentException("Date Parse error", "dt", p);
-                    throw s;
+                    throw new ArgumentException("Date Parse error", "dt", p);
 
                 }
                 return temp;
@@ -1902,8 +1891,7 @@ namespace EasyLogUSB
             }
             catch (Exception p)
             {
-                ArgumentException s = new ArgumentException("Date Parse error", "dt", p);
-                throw s;
+                throw new ArgumentException("Date Parse error", "dt", p);
 
             }
 			return temp;
@@ -1913,9 +1901,7 @@ namespace EasyLogUSB
         {
             if (globalClass.loggertype >= 64 && globalClass.loggertype <= 70)
             {
-                DateTime currentTime;
-                currentTime = getCurrentDateBCD();
-                return currentTime;
+                return getCurrentDateBCD();
             
             }
             else
@@ -1947,8 +1933,7 @@ namespace EasyLogUSB
                 }
                 catch (Exception p)
                 {
-                    ArgumentException s = new ArgumentException("Date Parse error", "dt", p);
-                    throw s;
+                    throw new ArgumentException("Date Parse error", "dt", p);
 
                 }
                 return temp;
@@ -1985,8 +1970,7 @@ namespace EasyLogUSB
             }
             catch (Exception p)
             {
-                ArgumentException s = new ArgumentException("Date Parse error", "dt", p);
-                throw s;
+                throw new ArgumentException("Date Parse error", "dt", p);
 
             }
 
@@ -1995,7 +1979,6 @@ namespace EasyLogUSB
 
         public static string GetUserCalibInput(short whichInput)
         {
-            string returnVal = "";
             //since the two user cal points are the same offset on either channel we can use
             // either +0 or +16
             short BlockOffset = 0;
@@ -2014,13 +1997,11 @@ namespace EasyLogUSB
                 // no valid cal point so exit
                 return "";
             }
-            returnVal = GetStringFromConfigChars(BlockOffset, 8);
-            return returnVal;
+            return GetStringFromConfigChars(BlockOffset, 8);
         }
 
         public static string GetUserCalibAdjustment(short whichAdjustment)
         {
-            string returnVal = "";
             //since the two user cal points are the same offset on either channel we can use
             // either +0 or +16
             short BlockOffset = 0;
@@ -2039,13 +2020,11 @@ namespace EasyLogUSB
                 // no valid cal point so exit
                 return "";
             }
-            returnVal = GetStringFromConfigChars(BlockOffset, 8);
-            return returnVal;
+            return GetStringFromConfigChars(BlockOffset, 8);
         }
 
         public static string GetUserCalibInputForChannel(short whichInput, short channel)
         {
-            string returnVal = "";
             //since the two user cal points are the same offset on either channel we can use
             // either +0 or +16
             short BlockOffset = 0;
@@ -2064,14 +2043,11 @@ namespace EasyLogUSB
                 // no valid cal point so exit
                 return "";
             }
-            returnVal = GetStringFromConfigCharsForChannel(BlockOffset, 8, channel);
-            return returnVal;
+            return GetStringFromConfigCharsForChannel(BlockOffset, 8, channel);
         }
 
         public static string GetUserCalibAdjustmentForChannel(short whichAdjustment, short channel)
         {
-            string returnVal = "";
-
             //since the two user cal points are the same offset on either channel we can use
             // either +0 or +16
             short BlockOffset = 0;
@@ -2090,17 +2066,12 @@ namespace EasyLogUSB
                 // no valid cal point so exit
                 return "";
             }
-            returnVal = GetStringFromConfigCharsForChannel(BlockOffset, 8, channel);
-
-            return returnVal;
+            return GetStringFromConfigCharsForChannel(BlockOffset, 8, channel);
         }
 
         public static string GetOffsetCalibAdjustmentForChannel(short channel)
         {
-            string returnVal = "";
-
-            returnVal = GetStringFromConfigCharsForChannel(228, 8, channel);
-            return returnVal;
+            return GetStringFromConfigCharsForChannel(228, 8, channel);
         }
 
         public static string GetStringFromConfigChars(short blockOffset, short byteSize)
@@ -2188,8 +2159,7 @@ namespace EasyLogUSB
             }
             catch (Exception p)
             {
-                ArgumentException s = new ArgumentException("Date Parse error", "dt", p);
-                throw s;
+                throw new ArgumentException("Date Parse error", "dt", p);
 
             }
             return dtReturn;
@@ -4017,11 +3987,11 @@ namespace EasyLogUSB
                 tempYear=tempYear.Substring(2);
             }
             globalClass.configBlock[23]=(byte)Convert.ToInt16(tempYear);
-            globalClass.configBlock[22]=(byte)Convert.ToInt16(datein.Month);
-            globalClass.configBlock[21]=(byte)Convert.ToInt16(datein.Day);
-            globalClass.configBlock[20]=(byte)Convert.ToInt16(datein.Second);
-            globalClass.configBlock[19]=(byte)Convert.ToInt16(datein.Minute);
-            globalClass.configBlock[18]=(byte)Convert.ToInt16(datein.Hour);
+            globalClass.configBlock[22]=(byte)datein.Month;
+            globalClass.configBlock[21]=(byte)datein.Day;
+            globalClass.configBlock[20]=(byte)datein.Second;
+            globalClass.configBlock[19]=(byte)datein.Minute;
+            globalClass.configBlock[18]=(byte)datein.Hour;
            }
 
            return true;
@@ -4062,11 +4032,11 @@ namespace EasyLogUSB
             }
             
             globalClass.configBlock[265]=(byte)Convert.ToInt16(tempYear);
-            globalClass.configBlock[264]=(byte)Convert.ToInt16(datein.Month);
-            globalClass.configBlock[263]=(byte)Convert.ToInt16(datein.Day);
-            globalClass.configBlock[262]=(byte)Convert.ToInt16(datein.Second);
-            globalClass.configBlock[261]=(byte)Convert.ToInt16(datein.Minute);
-            globalClass.configBlock[260]=(byte)Convert.ToInt16(datein.Hour);
+            globalClass.configBlock[264]=(byte)datein.Month;
+            globalClass.configBlock[263]=(byte)datein.Day;
+            globalClass.configBlock[262]=(byte)datein.Second;
+            globalClass.configBlock[261]=(byte)datein.Minute;
+            globalClass.configBlock[260]=(byte)datein.Hour;
            }
 
            return true;
@@ -4198,7 +4168,7 @@ namespace EasyLogUSB
                 return false;
             }
             
-            return (SetConfigCharFromString(defaultReading, BlockOffset, (short)8));
+            return (SetConfigCharFromString(defaultReading, BlockOffset, 8));
         }
         public static bool SetUserCalibAdjustment(string adjustVal, short whichPoint)
         {
@@ -4232,7 +4202,7 @@ namespace EasyLogUSB
                 return false;
             }
 
-            return (SetConfigCharFromString(adjustVal, BlockOffset, (short)8));
+            return (SetConfigCharFromString(adjustVal, BlockOffset, 8));
         }
 
         public static bool setUserCalibInputForChannel(string defaultReading, short whichPoint, short channel)
@@ -4267,7 +4237,7 @@ namespace EasyLogUSB
                 return false;
             }
 
-            return (SetConfigCharFromStringForChannel(defaultReading, BlockOffset, (short)8, channel));
+            return (SetConfigCharFromStringForChannel(defaultReading, BlockOffset, 8, channel));
 
         }
         public static bool SetUserCalibAdjustmentForChannel(string adjustVal, short whichPoint, short channel)
@@ -4302,12 +4272,12 @@ namespace EasyLogUSB
                 return false;
             }
 
-            return (SetConfigCharFromStringForChannel(adjustVal, BlockOffset, (short)8, channel));
+            return (SetConfigCharFromStringForChannel(adjustVal, BlockOffset, 8, channel));
 
         }
         public static bool SetProbeIdName(string name)
         {
-            return (SetConfigCharFromString(name, 142, (short)12));            
+            return (SetConfigCharFromString(name, 142, 12));            
         }
 
         public static bool SetUserCalibM(float valin)
@@ -4407,7 +4377,7 @@ namespace EasyLogUSB
                 // LTI-1.2  bad name test case
                 return false;
             }
-            return (SetConfigCharFromStringForChannel(offsetText, 228, (short)8, channel));
+            return (SetConfigCharFromStringForChannel(offsetText, 228, 8, channel));
 
             
         }
@@ -4587,8 +4557,7 @@ namespace EasyLogUSB
         public static double ctof(double c)
         {
             // Results are rounded to one decimal. Example: 22.22 C gives 72.0 F.
-            double temp = Math.Round((1.8 * c) + 32,1);
-            return temp;
+            return Math.Round((1.8 * c) + 32,1);
         }
 
         public static double ftoc(double f)
@@ -4599,8 +4568,7 @@ namespace EasyLogUSB
 
         public static double ctofRoundedInt(double c)
         {
-            double temp=Math.Round((1.8*c)+32,0);
-            return temp;
+            return Math.Round((1.8*c)+32,0);
         }
         public static double ftocPreciseHalf(double f)
         {
@@ -4621,8 +4589,7 @@ namespace EasyLogUSB
             {
                 remainder = 0;
             }
-            double returnValue = wholenum + remainder;
-            return returnValue;
+            return wholenum + remainder;
 			
 		}
 
@@ -4997,8 +4964,7 @@ namespace EasyLogUSB
             int remainder=(digit-newnum)/10;
             original=remainder<<4;
             original+=newnum;
-            byte output=(byte)original;
-            return output;
+            return (byte)original;
         }
 
         /// <summary>
@@ -5019,8 +4985,7 @@ namespace EasyLogUSB
             rem&=0x0F;
             rem |= modm;
             int units = (int)rem;
-            int num=tenthcol+units;
-            return (short)num;
+            return (short)(tenthcol+units);
         }
         /// <summary>
         /// Returns false once the start date plus nValidMonths, less one day, is earlier than
