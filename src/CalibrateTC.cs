@@ -200,8 +200,8 @@ namespace EasyLogUSB
 
             // Clamps to the limits set in the constructor, so the caller builds it with the unit
             // of the result.
-            if (tpoint > maxAdjust) newAdjust = (float)maxAdjust;
-            else if (tpoint < minAdjust) newAdjust = (float)minAdjust;
+            if (tpoint > maxAdjust) newAdjust = maxAdjust;
+            else if (tpoint < minAdjust) newAdjust = minAdjust;
             else
             {
                 newAdjust = Convert.ToSingle(tpoint, loggerFunctions.FormatProvider());
@@ -220,8 +220,8 @@ namespace EasyLogUSB
 
             tpoint = Math.Round(tpoint * 1.8 / resolution) * resolution;
 
-            if (tpoint > maxAdjust) newAdjust = (float)maxAdjust;
-            else if (tpoint < minAdjust) newAdjust = (float)minAdjust;
+            if (tpoint > maxAdjust) newAdjust = maxAdjust;
+            else if (tpoint < minAdjust) newAdjust = minAdjust;
             else
             {
                 newAdjust = Convert.ToSingle(tpoint, loggerFunctions.FormatProvider());
@@ -337,8 +337,8 @@ namespace EasyLogUSB
 
             // Example: t1=0, h1=1, t2=100, h2=-1 gives r1=1, r2=99. Then m = (1-99)/(0-100) = 0.98
             // and c = (0*99 - 100*1)/(0-100) = 1.
-            float m = (float)((r1 - r2) / (t1 - t2));
-            float c = (float)((t1 * r2 - t2 * r1) / (t1 - t2));
+            float m = (r1 - r2) / (t1 - t2);
+            float c = (t1 * r2 - t2 * r1) / (t1 - t2);
 
             if (loggerFunctions.SetUserCalibM(m) == false || loggerFunctions.SetUserCalibC(c) == false)
             {

@@ -600,13 +600,13 @@ namespace EasyLogUSB
             // the selection text is set directly below.
             ignoreit = true;
 
-            Label temp = (Label)sender;
+            Label label = (Label)sender;
 
             // Controls are found by names built from globalClass.nameConfigType. The indexer
             // returns null unless a control with that suffix exists; only suffix 1 exists on this
             // form. Stripping "temp" from a name such as "temp+0.5" leaves "+0.5".
-            Controls["point2adjustval" + globalClass.nameConfigType.ToString() + "_h"].Text = temp.Name.Replace("temp", "").ToString();
-            Controls["point2adjustsel" + globalClass.nameConfigType.ToString()].Text = temp.Text;
+            Controls["point2adjustval" + globalClass.nameConfigType.ToString() + "_h"].Text = label.Name.Replace("temp", "");
+            Controls["point2adjustsel" + globalClass.nameConfigType.ToString()].Text = label.Text;
             Controls["point2adjustpulldown" + globalClass.nameConfigType.ToString()].Visible = false;
             hidePoint2AdjustPullDown1();
             ignoreit = false;
@@ -623,9 +623,9 @@ namespace EasyLogUSB
             // ignoreit stops point1adjustval1_h_TextChanged from looking the value up again.
             ignoreit = true;
 
-            Label temp = (Label)sender;
-            Controls["point1adjustval" + globalClass.nameConfigType.ToString() + "_h"].Text = temp.Name.Replace("temp", "").ToString();
-            Controls["point1adjustsel" + globalClass.nameConfigType.ToString()].Text = temp.Text;
+            Label label = (Label)sender;
+            Controls["point1adjustval" + globalClass.nameConfigType.ToString() + "_h"].Text = label.Name.Replace("temp", "");
+            Controls["point1adjustsel" + globalClass.nameConfigType.ToString()].Text = label.Text;
             Controls["point1adjustpulldown" + globalClass.nameConfigType.ToString()].Visible = false;
             hidePoint1AdjustPullDown1();
             ignoreit = false;
@@ -830,7 +830,7 @@ namespace EasyLogUSB
                 point1adjustsel1.Text = alarmsList[current].Text;
                 // Writing the hidden value raises its TextChanged, which finds the same label and
                 // leaves the selection as set.
-                point1adjustval1_h.Text = alarmsList[current].Name.Replace("temp", "").ToString();
+                point1adjustval1_h.Text = alarmsList[current].Name.Replace("temp", "");
             }
         }
 
@@ -879,7 +879,7 @@ namespace EasyLogUSB
 
 
                 point2adjustsel1.Text = alarmsList[current].Text;
-                point2adjustval1_h.Text = alarmsList[current].Name.Replace("temp", "").ToString();
+                point2adjustval1_h.Text = alarmsList[current].Name.Replace("temp", "");
             }
         }
 
@@ -1139,16 +1139,16 @@ namespace EasyLogUSB
             // ignoreit keeps tctype1_h_TextChanged from repeating the lookup.
             ignoreit = true;
 
-            Label temp = (Label)sender;
+            Label label = (Label)sender;
             // "type1" becomes "1" and "type3" becomes "3".
-            Controls["tctype" + globalClass.nameConfigType.ToString() + "_h"].Text = temp.Name.Replace("type", "").ToString();
-            Controls["tctext_" + globalClass.nameConfigType.ToString()].Text = temp.Text;
+            Controls["tctype" + globalClass.nameConfigType.ToString() + "_h"].Text = label.Name.Replace("type", "");
+            Controls["tctext_" + globalClass.nameConfigType.ToString()].Text = label.Text;
             Controls["tcpulldown" + globalClass.nameConfigType.ToString()].Visible = false;
             hideTCPullDown();
 
             // Dual or single is decided by the label text starting with "dual" in any case, not by
             // the number.
-            if (temp.Text.ToLower().StartsWith("dual")){
+            if (label.Text.ToLower().StartsWith("dual")){
                 enablePoint2();
                 dualMode = true;
             }
@@ -1382,10 +1382,10 @@ namespace EasyLogUSB
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            string t = Convert.ToString(((TextBox)sender).Text);
-            TextBox temp = (TextBox)sender;
-            int selStart = temp.SelectionStart;
-            int selLen = temp.SelectionLength;
+            string t = ((TextBox)sender).Text;
+            TextBox textBox = (TextBox)sender;
+            int selStart = textBox.SelectionStart;
+            int selLen = textBox.SelectionLength;
             int max = 0;
 
             // Up to 4 characters, minus sign included, counted after the selection is replaced.
@@ -1394,7 +1394,7 @@ namespace EasyLogUSB
             if (e.KeyChar >= '0' && e.KeyChar <= '9')
             {
                 max = 4;
-                if ((temp.Text.Length - temp.SelectedText.Length) >= max)
+                if ((textBox.Text.Length - textBox.SelectedText.Length) >= max)
                 {
                     e.Handled = true;
                 }
@@ -1406,7 +1406,7 @@ namespace EasyLogUSB
             else if (e.KeyChar == '-')
             {
                 // Refused even when the selection covers the existing minus sign.
-                if (temp.Text.IndexOf("-") > -1) // can only occur once
+                if (textBox.Text.IndexOf("-") > -1) // can only occur once
                 {
                     e.Handled = true;
                 }
@@ -1471,7 +1471,7 @@ namespace EasyLogUSB
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void point1adjustsel1_TextChanged(object sender, EventArgs e)
+        private void defread1sel1_TextChanged(object sender, EventArgs e)
         {
             // Wired to defread1sel1 in InitializeComponent. ignoreit stops
             // point1defreadval1_h_TextChanged from writing the same text back into the box being
@@ -1487,7 +1487,7 @@ namespace EasyLogUSB
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void point2adjustsel1_TextChanged(object sender, EventArgs e)
+        private void defread2sel1_TextChanged(object sender, EventArgs e)
         {
             // Wired to defread2sel1. It uses the same ignoreit guard as the point-1 copy.
             ignoreit = true;
@@ -1978,7 +1978,7 @@ namespace EasyLogUSB
             this.defread1sel1.Name = "defread1sel1";
             this.defread1sel1.Size = new Size(93, 15);
             this.defread1sel1.TabIndex = 2;
-            this.defread1sel1.TextChanged += new EventHandler(this.point1adjustsel1_TextChanged);
+            this.defread1sel1.TextChanged += new EventHandler(this.defread1sel1_TextChanged);
             this.defread1sel1.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // defread2val1_h
@@ -2041,7 +2041,7 @@ namespace EasyLogUSB
             this.defread2sel1.Name = "defread2sel1";
             this.defread2sel1.Size = new Size(93, 15);
             this.defread2sel1.TabIndex = 4;
-            this.defread2sel1.TextChanged += new EventHandler(this.point2adjustsel1_TextChanged);
+            this.defread2sel1.TextChanged += new EventHandler(this.defread2sel1_TextChanged);
             this.defread2sel1.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // pictureBox1

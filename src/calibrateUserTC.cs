@@ -602,10 +602,10 @@ namespace EasyLogUSB
          private void point2adjustval_Click(object sender, EventArgs e)
          {
              ignoreit = true;
-             Label t11p1_x = (Label)sender;
+             Label label = (Label)sender;
 
-             this.Controls["point2adjustval" + globalClass.nameConfigType + "_h"].Text = t11p1_x.Name.Replace("temp", "").ToString();
-             this.Controls["point2adjustsel" + globalClass.nameConfigType].Text = t11p1_x.Text;
+             this.Controls["point2adjustval" + globalClass.nameConfigType + "_h"].Text = label.Name.Replace("temp", "");
+             this.Controls["point2adjustsel" + globalClass.nameConfigType].Text = label.Text;
              this.Controls["point2adjustpulldown" + globalClass.nameConfigType].Visible = false;
 
              hidePoint2AdjustPullDown1();
@@ -614,10 +614,10 @@ namespace EasyLogUSB
          private void point1adjustval_Click(object sender, EventArgs e)
          {
              ignoreit = true;
-             Label t11p1_x = (Label)sender;
+             Label label = (Label)sender;
 
-             this.Controls["point1adjustval" + globalClass.nameConfigType + "_h"].Text = t11p1_x.Name.Replace("temp", "").ToString();
-             this.Controls["point1adjustsel" + globalClass.nameConfigType].Text = t11p1_x.Text;
+             this.Controls["point1adjustval" + globalClass.nameConfigType + "_h"].Text = label.Name.Replace("temp", "");
+             this.Controls["point1adjustsel" + globalClass.nameConfigType].Text = label.Text;
              this.Controls["point1adjustpulldown" + globalClass.nameConfigType].Visible = false;
 
              hidePoint1AdjustPullDown1();
@@ -761,7 +761,7 @@ namespace EasyLogUSB
                  else
                      return;
                  point1adjustsel1.Text = alarmsList[selection].Text;
-                 point1adjustval1_h.Text = alarmsList[selection].Name.Replace("temp", "").ToString();
+                 point1adjustval1_h.Text = alarmsList[selection].Name.Replace("temp", "");
              }
          }
 
@@ -795,7 +795,7 @@ namespace EasyLogUSB
                  else
                      return;
                  point2adjustsel1.Text = alarmsList[selection].Text;
-                 point2adjustval1_h.Text = alarmsList[selection].Name.Replace("temp", "").ToString();
+                 point2adjustval1_h.Text = alarmsList[selection].Name.Replace("temp", "");
              }
 
          }
@@ -983,16 +983,16 @@ namespace EasyLogUSB
         private void type_Click(object sender, EventArgs e)
         {
             ignoreit = true;
-            Label t11p1_x = (Label)sender;
+            Label label = (Label)sender;
 
-            this.Controls["tctype" + globalClass.nameConfigType + "_h"].Text = t11p1_x.Name.Replace("type", "").ToString();
-            this.Controls["tctext_" + globalClass.nameConfigType].Text = t11p1_x.Text;
+            this.Controls["tctype" + globalClass.nameConfigType + "_h"].Text = label.Name.Replace("type", "");
+            this.Controls["tctext_" + globalClass.nameConfigType].Text = label.Text;
             this.Controls["tcpulldown" + globalClass.nameConfigType].Visible = false;
 
             hideTCPullDown();
 
             // Point 2 is enabled by the label text, not by the mode number.
-            if (t11p1_x.Text.ToLower().StartsWith("dual"))
+            if (label.Text.ToLower().StartsWith("dual"))
             {
                 enablePoint2();
                 dualMode = true;
@@ -1176,10 +1176,10 @@ namespace EasyLogUSB
         /// </summary>
         private void textBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            string tText = Convert.ToString(((TextBox)sender).Text);
+            string tText = ((TextBox)sender).Text;
             TextBox tb = (TextBox)sender;
-            int t = tb.SelectionStart;
-            int x = tb.SelectionLength;
+            int selStart = tb.SelectionStart;
+            int selLen = tb.SelectionLength;
             int dp = 0;
             if (e.KeyChar >= '0' && e.KeyChar <= '9')
             {
@@ -1187,16 +1187,16 @@ namespace EasyLogUSB
                 if (tb.Text.IndexOf('.') > -1)
                 {
                     //decimal point is setup
-                    if (t > tb.Text.IndexOf('.'))
+                    if (selStart > tb.Text.IndexOf('.'))
                     {
                         //we are after the decimal point so we want to count the decimal places
 
                         //our max place should be 1
                          Int32 places = tb.Text.Substring(tb.Text.IndexOf('.') + 1).Length;
                         dp = 1;
-                        // places − x is the number of decimal digits that will stay after the
+                        // places − selLen is the number of decimal digits that will stay after the
                         // selected text is replaced.
-                        if (places - x >= dp)
+                        if (places - selLen >= dp)
                         {
                             //we are on or less critical then the max
                             e.Handled = true;
@@ -1226,7 +1226,7 @@ namespace EasyLogUSB
                 }
                 else
                 {
-                    if (t > 0)
+                    if (selStart > 0)
                     {
                         //NO -
                         e.Handled = true;
@@ -1285,14 +1285,14 @@ namespace EasyLogUSB
         /// Bound to defread1sel1.TextChanged. It copies the typed reading into the hidden value,
         /// with ignoreit raised so the hidden field does not write back to the box.
         /// </summary>
-        private void point1adjustsel1_TextChanged(object sender, EventArgs e)
+        private void defread1sel1_TextChanged(object sender, EventArgs e)
         {
             ignoreit = true;
             defread1val1_h.Text = defread1sel1.Text;
             ignoreit = false;
         }
 
-        private void point2adjustsel1_TextChanged(object sender, EventArgs e)
+        private void defread2sel1_TextChanged(object sender, EventArgs e)
         {
             ignoreit = true;
             defread2val1_h.Text = defread2sel1.Text;
@@ -2349,7 +2349,7 @@ namespace EasyLogUSB
             this.defread1sel1.Name = "defread1sel1";
             this.defread1sel1.Size = new Size(93, 15);
             this.defread1sel1.TabIndex = 3;
-            this.defread1sel1.TextChanged += new EventHandler(this.point1adjustsel1_TextChanged);
+            this.defread1sel1.TextChanged += new EventHandler(this.defread1sel1_TextChanged);
             this.defread1sel1.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // defread2val1_h
@@ -2412,7 +2412,7 @@ namespace EasyLogUSB
             this.defread2sel1.Name = "defread2sel1";
             this.defread2sel1.Size = new Size(93, 15);
             this.defread2sel1.TabIndex = 5;
-            this.defread2sel1.TextChanged += new EventHandler(this.point2adjustsel1_TextChanged);
+            this.defread2sel1.TextChanged += new EventHandler(this.defread2sel1_TextChanged);
             this.defread2sel1.KeyPress += new KeyPressEventHandler(this.textBox_KeyPress);
             // 
             // pictureBox1
