@@ -110,7 +110,7 @@ namespace DateTimePickerWithBackColor
         [Browsable(true)]
         [Category("Appearance")]
         [Description("The foreground color of the component when disabled")]
-        public Color foreDisabledColor
+        public Color ForeDisabledColor
         {
             get
             {
@@ -137,35 +137,35 @@ namespace DateTimePickerWithBackColor
             // The button area is fixed at 35 by 21 pixels at the right edge whatever the control's
             // height; at a client width of 150 it starts at x = 115.
             Rectangle rec = new Rectangle(this.ClientRectangle.Right - 35, 0, 35, 21);
-            Brush BB;
-            Brush FB;
+            Brush backBrush;
+            Brush foreBrush;
             ComboBoxState state;
 
             // Enabled alone decides which colour pair is used; there is no separate hover or focus
             // colour.
             if (this.Enabled)
             {
-                BB = new SolidBrush(this.BackColor);
-                FB = new SolidBrush(this.ForeColor);
+                backBrush = new SolidBrush(this.BackColor);
+                foreBrush = new SolidBrush(this.ForeColor);
                 state = ComboBoxState.Normal;
             }
             else
             {
-                BB = new SolidBrush(this._backDisabledColor);
-                FB = new SolidBrush(this._foreDisabledColor);
+                backBrush = new SolidBrush(this._backDisabledColor);
+                foreBrush = new SolidBrush(this._foreDisabledColor);
                 state = ComboBoxState.Disabled;
             }
 
-            g.FillRectangle(BB, this.ClientRectangle);
+            g.FillRectangle(backBrush, this.ClientRectangle);
             // Text is drawn from the left edge, 2 pixels down, in the Font of the control and the
             // chosen foreground colour.
-            g.DrawString(this.Text, this.Font, FB, 0, 2);
+            g.DrawString(this.Text, this.Font, foreBrush, 0, 2);
             // The button image is drawn after the text, so any long text reaching the last 35
             // pixels is covered by it.
             g.DrawImage(EasyLogUSB.Properties.Resources.tempbutt, rec);
             g.Dispose();
-            BB.Dispose();
-            FB.Dispose();
+            backBrush.Dispose();
+            foreBrush.Dispose();
         }
 
         /// <summary>
