@@ -490,7 +490,7 @@ namespace EasyLogUSB
                 // logger unit, not on the arguments. A step of 0.5 is exact in binary, so the
                 // values do not drift. The range -10..10 gives 41 labels: +10.0 at top 0 and -10.0
                 // at top 680.
-                for (double i = highval; i >= lowval; i = i - Convert.ToDouble(increment, System.Globalization.CultureInfo.InvariantCulture))
+                for (double i = highval; i >= lowval; i = i - increment)
                 {
 
                     String insert = "";

@@ -553,7 +553,7 @@ namespace EasyLogUSB
              point2adjustScroll1.Refresh();
 
              Label alarm;
-             for (double i = highval; i >= lowval; i -= Convert.ToDouble(increment, System.Globalization.CultureInfo.InvariantCulture))
+             for (double i = highval; i >= lowval; i -= increment)
              {
                  string ish = "";
                  // Non-negative values get a leading "+", so zero becomes "+0.0". Text and Name

@@ -33,7 +33,7 @@ namespace EasyLogUSB
 			// Byte 0 of the config block identifies the logger model. Every other accessor in this
 			// class branches on globalClass.loggertype, so this method must run after a block is
 			// read and before any other method here is used.
-			globalClass.loggertype=Convert.ToInt16(globalClass.configBlock[0]);
+			globalClass.loggertype=globalClass.configBlock[0];
             Debug.WriteLine("logger type " + globalClass.loggertype);
 			// These cases set which config pages apply to the model. An unknown type returns false
 			// and leaves the config-type flags exactly as they were.
@@ -228,7 +228,7 @@ namespace EasyLogUSB
             // 58 is the same byte that GetNoOfSessions reads.
             if (((globalClass.loggertype >= 12 && globalClass.loggertype <= 16) || (globalClass.loggertype >= 18 && globalClass.loggertype <= 21)
                 || globalClass.loggertype == 23 || globalClass.loggertype == 26 || globalClass.loggertype == 27)
-                && (Convert.ToInt32(globalClass.configBlock[0x3a]) > 0))
+                && (globalClass.configBlock[0x3a] > 0))
             {
                 return true;
             }
@@ -2238,7 +2238,7 @@ namespace EasyLogUSB
 
             if (whichone == 1)
 			{
-				short b=Convert.ToInt16(globalClass.configBlock[62]);
+				short b=globalClass.configBlock[62];
 				delaystring=globalClass.configBlock[62].ToString();
 			}
 			else if(whichone == 2)
@@ -2258,7 +2258,7 @@ namespace EasyLogUSB
 			
 			if(whichone == 1)
 			{
-				short b=Convert.ToInt16(config[38]);
+				short b=config[38];
 				delaystring=config[38].ToString();
 			}
 			else if(whichone == 2)
